@@ -69,6 +69,8 @@ public static class Program
 
 	public static void Main()
 	{
+		string seed = Environment.GetEnvironmentVariable("RANDOM_SEED");
+		if (seed != null) UnityEngine.Random.InitState(int.Parse(seed));
 		Open();
 		string line;
 		while ((line = Console.ReadLine()) != null)

@@ -140,7 +140,7 @@ namespace UnityEngine
 
 		static bool Runs(MonoBehaviour s) { return !s.destroyed && s.enabled && s.gameObject.activeInHierarchy; }
 
-		/// <summary>One frame: Start for new scripts, then FixedUpdate, then Update, then destroys and scene loads.</summary>
+		/// <summary>One frame: Start for new scripts, then FixedUpdate, then Update, then scene loads.</summary>
 		public static void Frame()
 		{
 			foreach (MonoBehaviour s in Scripts())
@@ -151,11 +151,10 @@ namespace UnityEngine
 				}
 			foreach (MonoBehaviour s in Scripts())
 				if (s.started && Runs(s)) Call(s, "FixedUpdate");
+			DestroyQueued();
 			foreach (MonoBehaviour s in Scripts())
 				if (s.started && Runs(s)) Call(s, "Update");
-			foreach (GameObject go in destroyQueue.ToArray()) MarkDestroyed(go);
-			destroyQueue.Clear();
-			objects.RemoveAll(o => o.destroyed);
+			DestroyQueued();
 			if (pendingLevel != null)
 			{
 				string level = pendingLevel;
@@ -166,6 +165,14 @@ namespace UnityEngine
 				sceneLoader(level);
 			}
 			Input.EndFrame();
+		}
+
+		// Objects destroyed in FixedUpdate are gone before Update; those destroyed in Update, at the end of the frame.
+		static void DestroyQueued()
+		{
+			foreach (GameObject go in destroyQueue.ToArray()) MarkDestroyed(go);
+			destroyQueue.Clear();
+			objects.RemoveAll(o => o.destroyed);
 		}
 
 		static void MarkDestroyed(GameObject go)
