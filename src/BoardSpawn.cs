@@ -394,6 +394,12 @@ public class BoardSpawn : MonoBehaviour
 		// Locate Letters on the board
 		InitialGameBoard();
 
+		// A saved game in progress (the same test GameOpenScript makes) is put back by the first Update.
+		if (saveGame.currScore != 0 || saveGame.currCombo != 0 || saveGame.currSwaps != 0)
+		{
+			resumeGameInUpdate = true;
+		}
+
 		// Refreshed after the deal so it holds the dealt tiles. The waiting letters are tagged
 		// noLet, so this lookup leaves them out.
 		lettersOnBoard = GameObject.FindGameObjectsWithTag("Letter");

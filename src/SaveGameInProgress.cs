@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 
 public class SaveGameInProgress : MonoBehaviour
@@ -44,6 +45,7 @@ public class SaveGameInProgress : MonoBehaviour
         wrdChk = gameObject.GetComponent<WordCheck>();
         brdspwn = gameObject.GetComponent<BoardSpawn>();
         tempAlpha = 0f;
+        LoadInProgressVar();
     }
 	
 	// Update is called once per frame
@@ -309,6 +311,7 @@ public class SaveGameInProgress : MonoBehaviour
             }
         }
 
+        playedWords.Clear();
         for(int j = 0; j < wrdChk.wordsPlayed.Count; j++)
         {
             playedWords.Add(wrdChk.wordsPlayed[j]);
@@ -324,12 +327,55 @@ public class SaveGameInProgress : MonoBehaviour
 
     public void Save()
     {
-        
+        BinaryFormatter bf = new BinaryFormatter();
+        if (File.Exists(Application.persistentDataPath + "/currGameInfo.txt"))
+        {
+            File.Delete(Application.persistentDataPath + "/currGameInfo.txt");
+        }
+        FileStream file = File.Create(Application.persistentDataPath + "/currGameInfo.txt");
+        currData.onBoardLetterChars = onBoardLetterChars;
+        currData.onBoardLetterValue = onBoardLetterValue;
+        currData.onBoardLetterPosX = onBoardLetterPosX;
+        currData.onBoardLetterPosY = onBoardLetterPosY;
+        currData.onBoardLetterPosZ = onBoardLetterPosZ;
+        currData.bagLetters = bagLetters;
+        currData.playedWords = playedWords.ToArray();
+        currData.currScore = currScore;
+        currData.currCombo = currCombo;
+        currData.currSwaps = currSwaps;
+        currData.currBagTotal = currBagTotal;
+        currData.currLetsToAdd = currLetsToAdd;
+        currData.currTotalSwaps = currTotalSwaps;
+        currData.gameInProgress = gameInProgress;
+
+        bf.Serialize(file, currData);
+        file.Close();
     }
 
     public void LoadInProgressVar()
     {
-        
+        if (File.Exists(Application.persistentDataPath + "/currGameInfo.txt"))
+        {
+            BinaryFormatter bf = new BinaryFormatter();
+            FileStream file = File.Open(Application.persistentDataPath + "/currGameInfo.txt", FileMode.Open);
+            currData = (GameData)bf.Deserialize(file);
+            file.Close();
+
+            onBoardLetterChars = currData.onBoardLetterChars;
+            onBoardLetterValue = currData.onBoardLetterValue;
+            onBoardLetterPosX = currData.onBoardLetterPosX;
+            onBoardLetterPosY = currData.onBoardLetterPosY;
+            onBoardLetterPosZ = currData.onBoardLetterPosZ;
+            bagLetters = currData.bagLetters;
+            playedWords = new List<string>(currData.playedWords);
+            currScore = currData.currScore;
+            currCombo = currData.currCombo;
+            currSwaps = currData.currSwaps;
+            currBagTotal = currData.currBagTotal;
+            currLetsToAdd = currData.currLetsToAdd;
+            currTotalSwaps = currData.currTotalSwaps;
+            gameInProgress = currData.gameInProgress;
+        }
     }
 
     public void Load()
@@ -345,6 +391,70 @@ public class SaveGameInProgress : MonoBehaviour
 
         if (File.Exists(Application.persistentDataPath + "/currGameInfo.txt"))
         {
+            //the dealt letters make way for the saved ones
+            foreach (GameObject letter in GameObject.FindGameObjectsWithTag("Letter"))
+            {
+                Destroy(letter);
+            }
+            for (int i = 0; i < currData.onBoardLetterChars.Length; i++)
+            {
+                GameObject letter = Instantiate(LetterPrefab(currData.onBoardLetterChars[i]));
+                letter.transform.position = new Vector3(currData.onBoardLetterPosX[i], currData.onBoardLetterPosY[i], currData.onBoardLetterPosZ[i]);
+            }
+
+            brdspwn.letterList.Clear();
+            for (int k = 0; k < currData.currBagTotal; k++)
+            {
+                if (currData.bagLetters[k] != '\0')
+                {
+                    brdspwn.letterList.Add(LetterPrefab(currData.bagLetters[k]));
+                }
+            }
+
+            wrdChk.totalScore = currData.currScore;
+            wrdChk.comboCount = currData.currCombo;
+            wrdChk.numOfExchanges = currData.currSwaps;
+            wrdChk.totalNumberOfSwaps = currData.currTotalSwaps;
+            wrdChk.wordsPlayed.Clear();
+            for (int j = 0; j < currData.playedWords.Length; j++)
+            {
+                wrdChk.wordsPlayed.Add(currData.playedWords[j]);
+            }
+            brdspwn.numberOfLetters = currData.currBagTotal;
+            brdspwn.numberOfLettersToAdd = currData.currLetsToAdd;
+        }
+    }
+
+    GameObject LetterPrefab(char letter)
+    {
+        switch (letter)
+        {
+            case 'a': return brdspwn.A;
+            case 'b': return brdspwn.B;
+            case 'c': return brdspwn.C;
+            case 'd': return brdspwn.D;
+            case 'e': return brdspwn.E;
+            case 'f': return brdspwn.F;
+            case 'g': return brdspwn.G;
+            case 'h': return brdspwn.H;
+            case 'i': return brdspwn.I;
+            case 'j': return brdspwn.J;
+            case 'k': return brdspwn.K;
+            case 'l': return brdspwn.L;
+            case 'm': return brdspwn.M;
+            case 'n': return brdspwn.N;
+            case 'o': return brdspwn.O;
+            case 'p': return brdspwn.P;
+            case 'q': return brdspwn.Q;
+            case 'r': return brdspwn.R;
+            case 's': return brdspwn.S;
+            case 't': return brdspwn.T;
+            case 'u': return brdspwn.U;
+            case 'v': return brdspwn.V;
+            case 'w': return brdspwn.W;
+            case 'x': return brdspwn.X;
+            case 'y': return brdspwn.Y;
+            default: return brdspwn.Z;
         }
     }
 }
