@@ -115,4 +115,36 @@ public class StartTests : Play
 		Assert.Equal(new Vector3(-7.5f, 8, 0), o.transform.position);
 		Assert.Contains("text  50", Run("show"));
 	}
+
+	[Fact]
+	public void SelectionRunsInALineAndTurnsOnlyOnSpecialSquares()
+	{
+		WordCheck wordCheck = Find<WordCheck>("tempBoard");
+		Run(OpenBoard, "wait 80", "press 380 1216", "move 380 1104", "move 460 1104");
+		Assert.Equal("si", wordCheck.wordPoten);
+		Run("release", "wait 40", "press 460 1216", "move 540 1216", "move 540 1104");
+		Assert.Equal("utn", wordCheck.wordPoten);
+	}
+
+	[Fact]
+	public void RedMinimumNotMetGivesNoSwaps()
+	{
+		Random.InitState(2);
+		Program.Open();
+		Run(OpenBoard, "wait 80", "press 300 992", "move 380 992", "move 460 992", "release");
+		Assert.Contains("text You played hoe for 6 points.", Run("show"));
+		Assert.Contains("text  50", Run("wait 60", "show"));
+	}
+
+	[Fact]
+	public void NoSwapWithoutSwapsLeftNorUndoBeforeThreeWords()
+	{
+		Run(OpenBoard, "wait 80");
+		GameObject o = TileAt(-7.5f, 8);
+		Run("press 300 1216", "move 380 1216", "release", "wait 40", "click 444 192", "wait 40");
+		Assert.Equal(new Vector3(-5, 8, 0), o.transform.position);
+		Find<WordCheck>("tempBoard").totalNumberOfSwaps = 0;
+		Run("press 380 1216", "move 300 1216", "release", "wait 40");
+		Assert.Equal(new Vector3(-5, 8, 0), o.transform.position);
+	}
 }
