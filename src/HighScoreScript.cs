@@ -68,6 +68,7 @@ public class HighScoreScript : MonoBehaviour {
 		hsNameThree = "No High Score";
 		hsNameFour = "No High Score";
 		hsNameFive = "No High Score";
+		hsGraph = GetComponent<HSGraphScript> ();
 	}
 	
 	// Update is called once per frame
@@ -140,6 +141,25 @@ public class HighScoreScript : MonoBehaviour {
 	}
 
 	public void Load(){
+		if (File.Exists (Application.persistentDataPath + "/playerInfo.txt")) {
+			BinaryFormatter bf = new BinaryFormatter ();
+			FileStream file = File.Open (Application.persistentDataPath + "/playerInfo.txt", FileMode.Open);
+			data = (PlayerData)bf.Deserialize (file);
+			file.Close ();
+			hsNameOne = data.hsNameOne;
+			hsNameTwo = data.hsNameTwo;
+			hsNameThree = data.hsNameThree;
+			hsNameFour = data.hsNameFour;
+			hsNameFive = data.hsNameFive;
+			highScoreOne = data.highScoreOne;
+			highScoreTwo = data.highScoreTwo;
+			highScoreThree = data.highScoreThree;
+			highScoreFour = data.highScoreFour;
+			highScoreFive = data.highScoreFive;
+			allNames = data.allNames;
+			hsGraph.allScores = data.allScores;
+			updateMessages = true;
+		}
 	}
 }
 

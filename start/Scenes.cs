@@ -146,6 +146,8 @@ public static class Scenes
 		ui.num7 = Label("num7", false);
 		ui.num8 = Label("num8", false);
 
+		// The end screen's backgrounds come before the buttons, so that the buttons win ties over them.
+		GameObject grayBackground = Box(Sprite("grayBackground", 0, 0, 1), 34, 60), whiteBackground = Box(Sprite("whiteBackground", 0, -42), 34, 20);
 		GameObject optionsButton = Button("optionsButton", -9, -24);
 		OptButSwipe swipe = optionsButton.AddComponent<OptButSwipe>();
 		optionsButton.AddComponent<ButtonClick>();
@@ -199,13 +201,15 @@ public static class Scenes
 
 		// End screen
 		EndGameScript endScreen = Obj("EndGameObjects", 0, 0).AddComponent<EndGameScript>();
-		endScreen.grayBackground = Box(Sprite("grayBackground", 0, 0, 1), 34, 60);
-		endScreen.whiteBackground = Box(Sprite("whiteBackground", 0, -42), 34, 20);
+		endScreen.grayBackground = grayBackground;
+		endScreen.whiteBackground = whiteBackground;
 		endScreen.whiteBackground.AddComponent<ScrollingPage>().tempBoard = tempBoard;
 		endScreen.replayButton = replayButton;
-		endScreen.endObjectOne = Sprite("endObjectOne", -5, 40);
-		endScreen.endObjectTwo = Sprite("endObjectTwo", 5, 40);
-		endScreen.endObjectBot = Sprite("endObjectBot", 3, -45);
+		// Close to where they slide to: the slide in ends when endObjectBot arrives, and replay and home
+		// must bring it back within the 0.77 s that the option cluster, which holds them, takes to hide.
+		endScreen.endObjectOne = Sprite("endObjectOne", -5, 20);
+		endScreen.endObjectTwo = Sprite("endObjectTwo", 5, 20);
+		endScreen.endObjectBot = Sprite("endObjectBot", 3, -33);
 		endScreen.endObjectOne.SetActive(false);
 		endScreen.endObjectTwo.SetActive(false);
 		endScreen.endObjectBot.SetActive(false);
