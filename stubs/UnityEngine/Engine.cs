@@ -47,10 +47,7 @@ namespace UnityEngine
 
 		static GameObject CloneTree(GameObject original, Transform parent, Dictionary<object, object> map)
 		{
-			bool prefabs = buildingPrefabs;
-			buildingPrefabs = false;
 			GameObject go = original.transform is RectTransform ? new GameObject(original.name, typeof(RectTransform)) : new GameObject(original.name);
-			buildingPrefabs = prefabs;
 			go.tag = original.tag;
 			go.layer = original.layer;
 			go.activeSelfFlag = original.activeSelfFlag;

@@ -150,7 +150,7 @@ namespace UnityEngine
 		Vector3 localPosition;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Transform parent { get; private set; }
-		public Quaternion rotation { get { return Quaternion.identity; } set { } }
+		public Quaternion rotation { get { return Quaternion.identity; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 
