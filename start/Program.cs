@@ -35,7 +35,7 @@ public static class Program
 		int n = 0;
 		bool point = word.Length == 3 && float.TryParse(word[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(word[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 		string command = word.Length == 0 ? "" : word[0];
-		if (point && command != "touch") { mouseX = x; mouseY = y; }
+		if (point) { mouseX = x; mouseY = y; }
 		if (command == "press" && point) Pointer(true, TouchPhase.Began);
 		else if (command == "move" && point) Pointer(UnityEngine.Input.GetMouseButton(0), TouchPhase.Moved);
 		else if (command == "release" && word.Length == 1) Pointer(false, TouchPhase.Ended);
@@ -46,8 +46,6 @@ public static class Program
 		}
 		else if (command == "touch" && point)
 		{
-			mouseX = x;
-			mouseY = y;
 			UnityEngine.Input.Finger(TouchPhase.Began, x, y);
 			Frames(1);
 		}
