@@ -1,5 +1,5 @@
-// The host's part of loading a scene: creates the objects that a scene file would hold and
-// sets the scripts' fields, as ../shared/SCENE.md lays them out.
+// The host's part of loading a scene: no scene file exists, so this creates the objects that
+// testScene, menuScene and highScoreTest would hold and sets the scripts' fields.
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.ImageEffects;
@@ -40,6 +40,13 @@ public static class Scenes
 		return text;
 	}
 
+	// First in each scene, at z 2 and with no sprite: every other collider wins over it, and a click
+	// on an empty place of a screen the camera visits hits it instead of nothing.
+	static void Backdrop(float y, float width, float height)
+	{
+		Box(Obj("backdrop", 0, y, 2), width, height);
+	}
+
 	static GameObject Camera()
 	{
 		GameObject cam = Obj("Main Camera", 0, 0, -18);
@@ -67,7 +74,6 @@ public static class Scenes
 			GameObject letter = Box(Sprite(((char)('A' + i)).ToString(), 0, 0), 2, 3);
 			letter.tag = "Letter";
 			letter.layer = 8;
-			letter.GetComponent<SpriteRenderer>().sortingOrder = 1;
 			letter.AddComponent<LetterValues>();
 			NumberChildObject number = new GameObject("number").AddComponent<NumberChildObject>();
 			number.transform.SetParent(letter.transform);
@@ -87,6 +93,7 @@ public static class Scenes
 
 	static void TestScene()
 	{
+		Backdrop(22.5f, 150, 115);
 		GameObject[] prefabs = Prefabs();
 		GameObject camObj = Camera();
 		Camera cam = camObj.GetComponent<Camera>();
@@ -107,7 +114,6 @@ public static class Scenes
 		spawn.emptySpot = prefabs[26];
 		spawn.backgroundHighlight = prefabs[27];
 		wordCheck.mainCam = cam;
-		ui.mainCam = cam;
 
 		Box(Sprite("board", 0, -3, 1), 24, 34);
 		float[] rows = { 8f, 4.5f, 1f, -2.5f, -6f, -9.5f, -12.9f };
@@ -218,8 +224,7 @@ public static class Scenes
 		// Home
 		GameObject gameOpen = Button("gameOpen", 0, 38);
 		GameOpenScript open = gameOpen.AddComponent<GameOpenScript>();
-		open.gameOpenObj = gameOpen;
-		open.boardObj = open.tempBoard = tempBoard;
+		open.tempBoard = tempBoard;
 		open.opt1 = optionsButton;
 		open.opt2 = highScoreButton;
 		open.mainCam = cam;
@@ -343,6 +348,7 @@ public static class Scenes
 
 	static void MenuScene()
 	{
+		Backdrop(0, 34, 60);
 		GameObject cam = Camera();
 		cam.AddComponent<CamResolution>();
 		cam.AddComponent<CamResolution.ControllingCameraAspectScript>();
@@ -354,6 +360,7 @@ public static class Scenes
 
 	static void HighScoreTest()
 	{
+		Backdrop(0, 34, 60);
 		GameObject[] prefabs = Prefabs();
 		HighScoreObjects(0, prefabs[28], Camera().GetComponent<Camera>());
 		Button("mainMenuButton", 0, -25).AddComponent<MainMenuScript>();
