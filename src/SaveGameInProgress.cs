@@ -173,7 +173,7 @@ public class SaveGameInProgress : MonoBehaviour
                     onBoardLetterChars[j] = 'z';
                     break;
             }
-            if (onBoardLetters[j] == null)
+            if (onBoardLetters[j] != null)
             {
                 switch (onBoardLetters[j].GetComponentInChildren<NumberChildObject>().minValueNumber)
                 {
@@ -400,6 +400,13 @@ public class SaveGameInProgress : MonoBehaviour
             {
                 GameObject letter = Instantiate(LetterPrefab(currData.onBoardLetterChars[i]));
                 letter.transform.position = new Vector3(currData.onBoardLetterPosX[i], currData.onBoardLetterPosY[i], currData.onBoardLetterPosZ[i]);
+
+                //the saved red minimum, placed as NumberChildObject places a dealt one, which its Start then keeps
+                numChild = letter.GetComponentInChildren<NumberChildObject>();
+                Vector3 numPos = currData.onBoardLetterValue[i] == 0 ? letter.transform.position : letter.transform.position + new Vector3(0.5f, 1.2f, 0f);
+                numChild.currentNum = Instantiate(NumberPrefab(currData.onBoardLetterValue[i]), numPos, letter.transform.rotation) as GameObject;
+                numChild.currentNum.transform.localScale = new Vector3(0.25f, 0.25f, 1f);
+                numChild.currentNum.transform.SetParent(numChild.transform);
             }
 
             brdspwn.letterList.Clear();
@@ -416,12 +423,52 @@ public class SaveGameInProgress : MonoBehaviour
             wrdChk.numOfExchanges = currData.currSwaps;
             wrdChk.totalNumberOfSwaps = currData.currTotalSwaps;
             wrdChk.wordsPlayed.Clear();
+            HighScoreScript highScore = GameObject.FindGameObjectWithTag("HighScore").GetComponent<HighScoreScript>();
             for (int j = 0; j < currData.playedWords.Length; j++)
             {
                 wrdChk.wordsPlayed.Add(currData.playedWords[j]);
+
+                //the end screen's tallies by length, as WordCheck counts a played word
+                if (currData.playedWords[j].Length == 3)
+                {
+                    highScore.numberOfThree++;
+                }
+                else if (currData.playedWords[j].Length == 4)
+                {
+                    highScore.numberOfFour++;
+                }
+                else if (currData.playedWords[j].Length == 5)
+                {
+                    highScore.numberOfFive++;
+                }
+                else if (currData.playedWords[j].Length == 6)
+                {
+                    highScore.numberOfSix++;
+                }
+                else if (currData.playedWords[j].Length == 7)
+                {
+                    highScore.numberOfSeven++;
+                }
+                else if (currData.playedWords[j].Length > 7)
+                {
+                    highScore.numberGreaterSeven++;
+                }
             }
             brdspwn.numberOfLetters = currData.currBagTotal;
             brdspwn.numberOfLettersToAdd = currData.currLetsToAdd;
+        }
+    }
+
+    //the number prefab of a saved red minimum (NumberChildObject reads "7(Clone)" as 3)
+    GameObject NumberPrefab(int value)
+    {
+        switch (value)
+        {
+            case 3: return numChild.numberSeven;
+            case 4: return numChild.numberFour;
+            case 5: return numChild.numberFive;
+            case 6: return numChild.numberSix;
+            default: return numChild.numberBlank;
         }
     }
 
