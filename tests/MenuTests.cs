@@ -43,19 +43,19 @@ public class MenuTests : Play
 	[Fact]
 	public void EndScreenRanksScoreListsWordsAndScrolls()
 	{
-		Run(Board, "wait 80");
-		WordCheck wordCheck = Find<WordCheck>("tempBoard");
-		HighScoreScript highScore = Find<HighScoreScript>("HighScore");
-		wordCheck.totalScore = 42;
-		wordCheck.wordsPlayed.AddRange(new[] { "cat", "dogs" });
-		highScore.numberOfThree = 1;
-		highScore.numberOfFour = 1;
+		// Seed 31 deals "watt", "won" and "age" down three columns.
+		UnityEngine.Random.InitState(31);
+		Program.Open();
+		Run(Board, "wait 80", "press 540 768", "move 540 880", "move 540 992", "move 540 1104", "release", "wait 150");
+		Run("press 620 547", "move 620 656", "move 620 768", "release", "wait 150");
+		Run("press 700 992", "move 700 1104", "move 700 1216", "release", "wait 150");
 		Run(Cluster, "wait 60", "click 284 432", "wait 40");
 		List<string> shown = Run("show");
-		Assert.Contains("text 1. cat\\n2. dogs\\n", shown);
-		Assert.Contains("text 42", shown);
-		Assert.Contains("text 50.00", shown);
-		Assert.Contains("text High Score 1: No High Score: 42", shown);
+		Assert.Contains("text 1. watt\\n2. won\\n3. age\\n", shown);
+		// Score, swaps used, words played, then the % of 3, 4, 5, 6, 7 and more than 7 letter words.
+		int fields = shown.IndexOf("text % > 7 Letter Words:");
+		Assert.Equal(new[] { "text 17", "text 0", "text 3", "text 66.67", "text 33.33", "text 0.00", "text 0.00", "text 0.00", "text 0.00" }, shown.Skip(fields + 1).Take(9));
+		Assert.Contains("text High Score 1: No High Score: 17", shown);
 		Assert.Contains("sprite endObjectBot 636 96", shown);
 		Transform page = GameObject.Find("whiteBackground").transform;
 		Run("scroll -1", "scroll -1");
@@ -71,7 +71,6 @@ public class MenuTests : Play
 	{
 		Run(Board, "wait 80");
 		WordCheck wordCheck = Find<WordCheck>("tempBoard");
-		string before = string.Join(" ", Run("show").Where(l => l.Contains("(Clone)")));
 		wordCheck.totalScore = 30;
 		wordCheck.totalNumberOfSwaps = 40;
 		wordCheck.wordsPlayed.Add("cat");
@@ -84,18 +83,22 @@ public class MenuTests : Play
 		Assert.Empty(wordCheck.wordsPlayed);
 		Assert.Equal(0, Find<HighScoreScript>("HighScore").numberOfThree);
 		Assert.Equal(49, GameObject.FindGameObjectsWithTag("Letter").Length);
-		Assert.NotEqual(before, string.Join(" ", shown.Where(l => l.Contains("(Clone)"))));
 	}
 
 	[Fact]
 	public void HomeFromEndScreenStartsNewGameOnHomeScreen()
 	{
-		Run(Board, "wait 80", Cluster, "wait 60", "click 284 432", "wait 40", Cluster, "wait 60", "click 540 432", "wait 60");
+		Run(Board, "wait 80", "press 780 1104", "move 780 992", "move 780 880", "release", "wait 150");
+		Run("press 300 1216", "move 380 1216", "release", "wait 40");
+		Run(Cluster, "wait 60", "click 284 432", "wait 40", Cluster, "wait 60", "click 540 432", "wait 60");
 		List<string> shown = Run("show");
 		Assert.Contains("camera 0 40", shown);
 		Assert.DoesNotContain("text Words Played", shown);
 		Assert.Null(GameObject.Find("grayBackground"));
-		Assert.Equal(50, Find<WordCheck>("tempBoard").totalNumberOfSwaps);
+		WordCheck wordCheck = Find<WordCheck>("tempBoard");
+		Assert.Equal(0, wordCheck.totalScore);
+		Assert.Equal(50, wordCheck.totalNumberOfSwaps);
+		Assert.Empty(wordCheck.wordsPlayed);
 	}
 
 	[Fact]

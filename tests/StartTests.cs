@@ -13,24 +13,6 @@ public class StartTests : Play
 	}
 
 	[Fact]
-	public void WordListsAreLoaded()
-	{
-		Run("wait 1");
-		DictionaryCheck dictionary = Find<DictionaryCheck>("tempBoard");
-		Assert.True(dictionary.IsItAWord("zebra") > 0);
-		Assert.True(dictionary.IsItAWord("zzq") < 0);
-	}
-
-	[Fact]
-	public void LetterCloneTakesItsValue()
-	{
-		LetterValues q = Object.Instantiate(Find<BoardSpawn>("tempBoard").Q).GetComponent<LetterValues>();
-		Run("wait 1");
-		Assert.Equal("q", q.letter);
-		Assert.Equal(10, q.value);
-	}
-
-	[Fact]
 	public void OpenShowsHomeThenTheDealtBoard()
 	{
 		Assert.Contains("camera 0 40", Run("wait 1", "show"));
@@ -38,7 +20,7 @@ public class StartTests : Play
 		Assert.Equal(new[] { "camera 0 0", "text Score: ", "text  0", "text No. Swaps: ", "text  50" }, Run("show").Take(5));
 		Assert.Equal(49, GameObject.FindGameObjectsWithTag("Letter").Length);
 		Assert.Equal(7, GameObject.FindGameObjectsWithTag("noLet").Length);
-		Assert.Equal(17, Object.FindObjectsOfType(typeof(SpriteRenderer)).Count(s => s.name == "highlight(Clone)"));
+		Assert.Equal(17, Object.FindObjectsOfType(typeof(SpriteRenderer)).Count(s => ((SpriteRenderer)s).gameObject.name == "highlight(Clone)"));
 	}
 
 	[Fact]

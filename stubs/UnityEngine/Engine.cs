@@ -19,8 +19,6 @@ namespace UnityEngine
 		/// <summary>Builds the named scene; set by the host.</summary>
 		public static Action<string> sceneLoader;
 
-		internal static List<GameObject> SceneObjects() { return objects; }
-
 		public static void Reset()
 		{
 			objects.Clear();

@@ -1,8 +1,6 @@
 // Stand-in for the Unity engine: objects, game objects, components, transforms and scripts.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -16,7 +14,6 @@ namespace UnityEngine
 		static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
 		public static bool operator ==(Object a, Object b) { return IsNull(a) || IsNull(b) ? IsNull(a) && IsNull(b) : ReferenceEquals(a, b); }
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return !IsNull(o); }
 		public override bool Equals(object o) { return ReferenceEquals(this, o); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
@@ -32,7 +29,7 @@ namespace UnityEngine
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in Engine.objects)
 				if (go.activeInHierarchy)
 					foreach (Component c in go.components)
 						if (type.IsInstanceOfType(c)) found.Add(c);
@@ -105,7 +102,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in Engine.objects)
 				if (go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
@@ -117,7 +114,7 @@ namespace UnityEngine
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			List<GameObject> found = new List<GameObject>();
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in Engine.objects)
 				if (go.tag == tag && go.activeInHierarchy) found.Add(go);
 			return found.ToArray();
 		}
@@ -129,7 +126,6 @@ namespace UnityEngine
 		internal int order = created++;
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 	}

@@ -41,7 +41,7 @@ namespace UnityEngine
 		{
 			RaycastHit2D hit = new RaycastHit2D();
 			float best = float.PositiveInfinity;
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in Engine.objects)
 			{
 				if (!go.activeInHierarchy) continue;
 				foreach (Component c in go.components)
