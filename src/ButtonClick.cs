@@ -19,7 +19,7 @@ public class ButtonClick : MonoBehaviour
 		{
 			fingerRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 			fingerRaycast = Physics2D.GetRayIntersection(fingerRay);
-			if(fingerRaycast.collider.gameObject == gameObject)
+			if(fingerRaycast.collider != null && fingerRaycast.collider.gameObject == gameObject)
 			{
 				gameObject.GetComponent<SpriteRenderer>().color = blueButtonColor;
 			}

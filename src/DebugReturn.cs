@@ -21,7 +21,7 @@ public class DebugReturn : MonoBehaviour
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay);
 			
-			if(mouseRaycast.collider.gameObject == gameObject)
+			if(mouseRaycast.collider != null && mouseRaycast.collider.gameObject == gameObject)
 			{
 				if(mainCam.transform.position == new Vector3(-56f,0f,-18f))
 				{

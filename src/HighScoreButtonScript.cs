@@ -31,10 +31,10 @@ public class HighScoreButtonScript : MonoBehaviour {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity);
 
-			if (mouseRaycast.collider.gameObject == highScoreBut.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == highScoreBut.gameObject) {
 				optTrue = true;
 			}
-			if (mouseRaycast.collider.gameObject == backBut.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == backBut.gameObject) {
 				backTrue = true;
 			}
 		}
@@ -45,10 +45,10 @@ public class HighScoreButtonScript : MonoBehaviour {
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection(fingerRay, Mathf.Infinity);
 
-				if (fingerRaycast.collider.gameObject == highScoreBut.gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == highScoreBut.gameObject) {
 				optTrue = true;
 				}
-				if (fingerRaycast.collider.gameObject == backBut.gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == backBut.gameObject) {
 					backTrue = true;
 				}
 			}

@@ -43,7 +43,7 @@ public class LetterSwap : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0) && !exchangeLetters){
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay,Mathf.Infinity);
-			if(mouseRaycast.collider.gameObject.layer == 8){	
+			if(mouseRaycast.collider != null && mouseRaycast.collider.gameObject.layer == 8){	
 				if(!firstSelected){
 					firstLetter = mouseRaycast.collider.gameObject;
 					firstLetterPos = firstLetter.transform.position;

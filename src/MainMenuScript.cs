@@ -19,7 +19,7 @@ public class MainMenuScript : MonoBehaviour {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity);
 
-			if (mouseRaycast.collider.gameObject == gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == gameObject) {
 				LoadScene("menuScene");
 			}
 		}
@@ -28,7 +28,7 @@ public class MainMenuScript : MonoBehaviour {
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection(fingerRay, Mathf.Infinity);
 
-				if (fingerRaycast.collider.gameObject == gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == gameObject) {
 					LoadScene("menuScene");
 				}
 			}

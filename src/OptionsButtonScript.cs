@@ -30,7 +30,7 @@ public class OptionsButtonScript : MonoBehaviour {
 		if (Input.GetMouseButtonUp (0)) { // mouse has been released 
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity); // convert 2d raycast
-			if (mouseRaycast.collider.gameObject == optBut.gameObject) // if the mouse hits the options button then 
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == optBut.gameObject) // if the mouse hits the options button then 
 			{
 				optTrue = true; // transform camera
 				wordCheck.ToggleLetterColliders(false);
@@ -38,7 +38,7 @@ public class OptionsButtonScript : MonoBehaviour {
 				optBut.GetComponent<BoxCollider2D>().enabled = false;
 				backBut.GetComponent<BoxCollider2D>().enabled = false;
 			}
-			if (mouseRaycast.collider.gameObject == backBut.gameObject) // if the mouse hits the back button then 
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == backBut.gameObject) // if the mouse hits the back button then 
 			{
 				backTrue = true; // transform camera
 				wordCheck.ToggleLetterColliders(false);
@@ -55,7 +55,7 @@ public class OptionsButtonScript : MonoBehaviour {
 
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition); 
 				fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity); // convert 2d raycast
-				if (fingerRaycast.collider.gameObject == optBut.gameObject) // if the touch hits the options button then 
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == optBut.gameObject) // if the touch hits the options button then 
 				{
 					optTrue = true; // transform camera
 					wordCheck.ToggleLetterColliders(false);
@@ -63,7 +63,7 @@ public class OptionsButtonScript : MonoBehaviour {
 					optBut.GetComponent<BoxCollider2D>().enabled = false;
 					backBut.GetComponent<BoxCollider2D>().enabled = false;
 				}
-				if (fingerRaycast.collider.gameObject == backBut.gameObject) // if the touch hits the back button then 
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == backBut.gameObject) // if the touch hits the back button then 
 				{
 					backTrue = true; // transform camera
 					wordCheck.ToggleLetterColliders(false);

@@ -72,14 +72,14 @@ public class Tutorial : MonoBehaviour {
 		if (Input.GetMouseButtonUp (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == nextBut.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == nextBut.gameObject) {
 				if (tutNum == 6) {
 					tutNum = 0;
 				} else {
 					tutNum += 1;
 				}
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == prevBut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == prevBut.gameObject) {
 				if (tutNum == 0) {
 					tutNum = 6;
 				} else {
@@ -89,25 +89,25 @@ public class Tutorial : MonoBehaviour {
 			}
 
 			//block buttons
-			else if (mouseRaycast.collider.gameObject == oneTut.gameObject) {
+			else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == oneTut.gameObject) {
 				tutNum = 0;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == twoTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == twoTut.gameObject) {
 				tutNum = 1;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == threeTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == threeTut.gameObject) {
 				tutNum = 2;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == fourTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == fourTut.gameObject) {
 				tutNum = 3;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == fiveTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == fiveTut.gameObject) {
 				tutNum = 4;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == sixTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == sixTut.gameObject) {
 				tutNum = 5;
 				changePic = true;
-			} else if (mouseRaycast.collider.gameObject == sevenTut.gameObject) {
+			} else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == sevenTut.gameObject) {
 				tutNum = 6;
 				changePic = true;
 			}

@@ -31,19 +31,19 @@ public class TutorialButton : MonoBehaviour {
 		if (Input.GetMouseButtonUp (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == return1.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == return1.gameObject) {
 				startCamPos = new Vector3 (0f, 40f, -18f);
 				mainCam.transform.position = new Vector3 (35f, 45f, -18f);
 				timerBool = true;
 			}
 
-			else if (mouseRaycast.collider.gameObject == return2.gameObject) {
+			else if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == return2.gameObject) {
 				startCamPos = new Vector3 (0f, 0f, -18f);
 				mainCam.transform.position = new Vector3 (35f, 45f, -18f);
 				timerBool = true;
 			}
 
-			if (mouseRaycast.collider.gameObject == retObj) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == retObj) {
 				mainCam.transform.position = new Vector3 (startCamPos.x, startCamPos.y, -18f);
 				nextBut.GetComponent<BoxCollider2D> ().enabled = false;
 				prevBut.GetComponent<BoxCollider2D> ().enabled = false;

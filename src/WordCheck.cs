@@ -265,7 +265,7 @@ public class WordCheck : MonoBehaviour
                 }
             }
 
-            if (mouseRaycast.collider.gameObject.layer == 8 && !mouseRaycast.collider.gameObject.GetComponent<LetterValues>().selected && !droppingLetters)
+            if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject.layer == 8 && !mouseRaycast.collider.gameObject.GetComponent<LetterValues>().selected && !droppingLetters)
             {
                 if (firstSelected == false)
                 {

@@ -27,7 +27,7 @@ public class backButtonScript : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == this.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) {
 				backTrue = true;
 			}
 		}
@@ -37,7 +37,7 @@ public class backButtonScript : MonoBehaviour {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity);
-				if (fingerRaycast.collider.gameObject == this.gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == this.gameObject) {
 					backTrue = true;
 				}
 			}

@@ -22,7 +22,7 @@ public class debugRemoveTen : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == this.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) {
 				boardSpawn.LetterListRemove (10);
 				Debug.Log (boardSpawn.numberOfLetters);
 			}
@@ -33,7 +33,7 @@ public class debugRemoveTen : MonoBehaviour {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-				if (mouseRaycast.collider.gameObject == this.gameObject) {
+				if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) {
 					boardSpawn.LetterListRemove (10);
 				}
 			}

@@ -22,7 +22,7 @@ public class loadButtonScript : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == this.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) {
 				highScore.Load ();
 			}
 		}
@@ -32,7 +32,7 @@ public class loadButtonScript : MonoBehaviour {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity);
-				if (fingerRaycast.collider.gameObject == this.gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == this.gameObject) {
 					highScore.Load ();
 				}
 			}

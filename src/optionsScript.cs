@@ -26,7 +26,7 @@ public class optionsScript : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
-			if (mouseRaycast.collider.gameObject == this.gameObject) {
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) {
 				optTrue = true;
 			}
 		}
@@ -36,7 +36,7 @@ public class optionsScript : MonoBehaviour {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity);
-				if (fingerRaycast.collider.gameObject == this.gameObject) {
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == this.gameObject) {
 					optTrue = true;
 				}
 			}

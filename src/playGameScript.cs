@@ -26,7 +26,7 @@ public class PlayGameScript : MonoBehaviour
 		{ // mouse has been clicked 
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity); // convert 2d raycast
-			if (mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the object then load scene
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the object then load scene
 			{
 				loadingScript.loading = true;
 				LoadScene("testScene");
@@ -42,7 +42,7 @@ public class PlayGameScript : MonoBehaviour
 
 				fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity); // convert 2d raycast
-				if (fingerRaycast.collider.gameObject == this.gameObject) // if the raytrace hits the play game object then
+				if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == this.gameObject) // if the raytrace hits the play game object then
 				{
 					loadingScript.loading = true;
 					LoadScene("testScene");

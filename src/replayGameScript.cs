@@ -54,7 +54,7 @@ public class ReplayGameScript : MonoBehaviour
 		{ // mouse has been clicked 
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity); // convert 2d raycast
-			if (mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the replay button then 
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the replay button then 
 			{
 				firstTimeScript.firstTimeBool = false;
 				lettersOnBoard = GameObject.FindGameObjectsWithTag("Letter"); 

@@ -26,7 +26,7 @@ public class SaveButtonScript : MonoBehaviour
 		{ // mouse has been clicked 
 			mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			mouseRaycast = Physics2D.GetRayIntersection(mouseRay, Mathf.Infinity); // convert 2d raycast
-			if (mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the save button then 
+			if (mouseRaycast.collider != null && mouseRaycast.collider.gameObject == this.gameObject) // if the mouse hits the save button then 
 			{
 				Debug.Log ("from save obj" + highScore.highScoreOne);
 			}
@@ -41,7 +41,7 @@ public class SaveButtonScript : MonoBehaviour
 
 			fingerRay = Camera.main.ScreenPointToRay (Input.mousePosition); 
 			fingerRaycast = Physics2D.GetRayIntersection (fingerRay, Mathf.Infinity); // convert 2d raycast
-			if (fingerRaycast.collider.gameObject == this.gameObject)
+			if (fingerRaycast.collider != null && fingerRaycast.collider.gameObject == this.gameObject)
 				{
 				}
 			}

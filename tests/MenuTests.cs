@@ -190,6 +190,23 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void ClicksAndTouchesWhereNoColliderLiesThrowNothing()
+	{
+		// The settings screen with the option cluster and the toast menu open, then the main menu scene.
+		Run(Board, "wait 80", Cluster, "wait 60", Settings, "wait 60", "click 540 800", "wait 30");
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		Find<BoxCollider2D>("backdrop").enabled = false;
+		Run("click 540 1800", "touch 540 1800", "release", "click 796 640", "wait 1");
+		Find<BoxCollider2D>("backdrop").enabled = false;
+		Run("click 540 1800", "touch 540 1800", "release");
+		Console.SetOut(console);
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.NotNull(GameObject.Find("playButton"));
+	}
+
+	[Fact]
 	public void MainMenuHighScoreSceneAndBackToGame()
 	{
 		Run("wait 1");
