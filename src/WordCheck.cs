@@ -723,7 +723,7 @@ public class WordCheck : MonoBehaviour
                     }
                     Destroy(lettersInWord[i]);
 
-                    if (lettersInWord[lettersInWord.Length - 1] == null)
+                    if (scaleLetters && lettersInWord[lettersInWord.Length - 1] == null)
                     {
                         scaleLetters = false;
 

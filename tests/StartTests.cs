@@ -36,6 +36,8 @@ public class StartTests : Play
 		Assert.Equal(7, GameObject.FindGameObjectsWithTag("noLet").Length);
 		Assert.Equal(3, Find<WordCheck>("tempBoard").totalScore);
 		Assert.Equal(new[] { "eel" }, Find<WordCheck>("tempBoard").wordsPlayed);
+		// One word is one step of the combo, whatever its length.
+		Assert.Equal(1, Find<WordCheck>("tempBoard").comboCount);
 	}
 
 	[Fact]
