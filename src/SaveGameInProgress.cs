@@ -177,8 +177,8 @@ public class SaveGameInProgress : MonoBehaviour
             {
                 switch (onBoardLetters[j].GetComponentInChildren<NumberChildObject>().minValueNumber)
                 {
-                    case 3:
-                        onBoardLetterValue[j] = 3;
+                    case 7:
+                        onBoardLetterValue[j] = 7;
                         break;
                     case 4:
                         onBoardLetterValue[j] = 4;
@@ -459,12 +459,12 @@ public class SaveGameInProgress : MonoBehaviour
         }
     }
 
-    //the number prefab of a saved red minimum (NumberChildObject reads "7(Clone)" as 3)
+    //the number prefab of a saved red minimum
     GameObject NumberPrefab(int value)
     {
         switch (value)
         {
-            case 3: return numChild.numberSeven;
+            case 7: return numChild.numberSeven;
             case 4: return numChild.numberFour;
             case 5: return numChild.numberFive;
             case 6: return numChild.numberSix;

@@ -218,7 +218,7 @@ public class NumberChildObject : MonoBehaviour {
 		case "4(Clone)": minValueNumber = 4; break;
 		case "5(Clone)": minValueNumber = 5; break;
 		case "6(Clone)": minValueNumber = 6; break;
-		case "7(Clone)": minValueNumber = 3; break;
+		case "7(Clone)": minValueNumber = 7; break;
 		default: minValueNumber = 0; break;
 		}
 	}

@@ -121,6 +121,19 @@ public class StartTests : Play
 	}
 
 	[Fact]
+	public void RedSevenAsksForSevenLetters()
+	{
+		Run(OpenBoard, "wait 80");
+		// From 500 points new tiles may carry a red 7; this draw puts one on the S that drops to (7.5, 1).
+		Find<WordCheck>("tempBoard").totalScore = 500;
+		Random.InitState(2);
+		Run("press 780 1104", "move 780 992", "move 780 880", "release", "wait 150");
+		NumberChildObject number = TileAt(7.5f, 1).GetComponentInChildren<NumberChildObject>();
+		Assert.Equal("7(Clone)", number.currentNum.name);
+		Assert.Equal(7, number.minValueNumber);
+	}
+
+	[Fact]
 	public void NoSwapWithoutSwapsLeftNorUndoBeforeThreeWords()
 	{
 		Run(OpenBoard, "wait 80");
