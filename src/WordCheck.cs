@@ -474,7 +474,7 @@ public class WordCheck : MonoBehaviour
                         asdf = false;
                     }
 
-                    for (int j = 0; j < minNumberArray.Length; j++)
+                    for (int j = 0; j < minNumberArrayIndex; j++)
                     {
                         if (minNumberArray[j] != 0)
                         {

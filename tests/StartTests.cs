@@ -60,7 +60,10 @@ public class StartTests : Play
 	{
 		Random.InitState(4);
 		Program.Open();
-		Run(OpenBoard, "wait 80", "press 300 992", "move 380 992", "move 460 992", "move 540 992", "release");
+		// First a seven-tile non-word whose last tile holds a red 4: it must not count towards the next word.
+		Run(OpenBoard, "wait 80", "press 540 1216", "move 540 1104", "move 540 992", "move 540 880", "move 540 768", "move 540 656", "move 540 547", "release", "wait 20");
+		Assert.Contains("text dqrcngu isn't found in our dictionary.", Run("show"));
+		Run("press 300 992", "move 380 992", "move 460 992", "move 540 992", "release");
 		Assert.Contains("text You played odor for 5 points and 1 swap(s).", Run("show"));
 		Assert.Contains("text  51", Run("wait 60", "show"));
 	}
