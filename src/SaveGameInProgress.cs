@@ -62,11 +62,17 @@ public class SaveGameInProgress : MonoBehaviour
 
         for (int i = 0; i < 49; i++)
         {
-            onBoardLetters[i] = temp[i];
+            onBoardLetters[i] = i < temp.Length ? temp[i] : null;
         }
 
         for (int j = 0; j < onBoardLetters.Length; j++)
         {
+            //fewer letters than nodes once the bag has run out: the rest of the slots hold none
+            if (onBoardLetters[j] == null)
+            {
+                onBoardLetterChars[j] = '\0';
+                continue;
+            }
             switch (onBoardLetters[j].name)
             {
                 case "A(Clone)":
@@ -398,6 +404,10 @@ public class SaveGameInProgress : MonoBehaviour
             }
             for (int i = 0; i < currData.onBoardLetterChars.Length; i++)
             {
+                if (currData.onBoardLetterChars[i] == '\0')
+                {
+                    continue;
+                }
                 GameObject letter = Instantiate(LetterPrefab(currData.onBoardLetterChars[i]));
                 letter.transform.position = new Vector3(currData.onBoardLetterPosX[i], currData.onBoardLetterPosY[i], currData.onBoardLetterPosZ[i]);
 

@@ -44,6 +44,20 @@ public class SaveTests : Play
 	}
 
 	[Fact]
+	public void BoardWithEmptyNodesIsSaved()
+	{
+		Run("click 540 896", "wait 80");
+		// With the bag run out, the word's column keeps two empty nodes.
+		Find<BoardSpawn>("tempBoard").letterList.Clear();
+		Run("press 780 1104", "move 780 992", "move 780 880", "release", "wait 150");
+		string[] tiles = Tiles();
+		Assert.Equal(47, tiles.Length);
+		Restart();
+		Run("wait 2");
+		Assert.Equal(tiles, Tiles());
+	}
+
+	[Fact]
 	public void ReplayedGameOpensOnTheHomeScreen()
 	{
 		Run("click 540 896", "wait 80", "press 780 1104", "move 780 992", "move 780 880", "release", "wait 150");
