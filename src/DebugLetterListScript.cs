@@ -51,6 +51,8 @@ public class DebugLetterListScript : MonoBehaviour
 			ResetLetterCounts();
 
 			debugLetterList.text = string.Empty;
+			debugSavedNames.text = string.Empty;
+			debugSavedScores.text = string.Empty;
 			//iterate through base letters
 			for (var i = 0; i < brdSpwn.letterList.Count; i++)
 			{
@@ -248,7 +250,8 @@ public class DebugLetterListScript : MonoBehaviour
 		{
 		debugPlayedWords.text = wrdChk.wordsPlayed[0] + " " + wrdChk.wordsPlayed[1] + " " + wrdChk.wordsPlayed[2] + " " + wrdChk.wordsPlayed[3] + " " + wrdChk.wordsPlayed[4] + " " + wrdChk.wordsPlayed[5] + " " + wrdChk.wordsPlayed[6] + " ";
 		}
-		//save name checks
+		//save name checks, on change as the letter lists
+		if(brdSpwn.tempDebugCheck)
 		for(int i = 0; i < wrdChk.GetComponent<SaveGameInProgress>().highScoreNames.Length; i++)
 		{
 			if(wrdChk.GetComponent<SaveGameInProgress>().highScoreNames[i] != null)

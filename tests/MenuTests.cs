@@ -178,9 +178,13 @@ public class MenuTests : Play
 		Run("click 540 640");
 		Assert.Equal(bag - 10, spawn.letterList.Count);
 		Find<WordCheck>("tempBoard").wordsPlayed.AddRange("a b c d e f g h".Split(' '));
+		SaveGameInProgress save = Find<SaveGameInProgress>("tempBoard");
+		save.highScoreNames[0] = "ann";
+		save.highScoreScores[0] = 9;
 		spawn.tempDebugCheck = true;
-		List<string> shown = Run("wait 1", "show");
+		List<string> shown = Run("wait 2", "show");
 		Assert.Contains("text a b c d e f g ", shown);
+		Assert.Contains("text ann ", shown);
 		string counts = Find<DebugLetterListScript>("debugPanel").debugSecondLetterList.text;
 		Assert.Contains("text " + counts.Replace("\n", "\\n"), shown);
 		Assert.Equal(bag - 10, Regex.Matches(counts, @":(\d+)").Sum(m => int.Parse(m.Groups[1].Value)));
