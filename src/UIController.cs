@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -226,20 +227,24 @@ public class UIController : MonoBehaviour
         }
     }
 
-    public void AddLettersMessage(int numOfLets, int timeLimit)
+    //run by StartCoroutine: the message stays up timeLimit seconds, one frame a pass
+    public IEnumerator AddLettersMessage(int numOfLets, int timeLimit)
     {
         for(float timer = 0; timer < timeLimit; timer += Time.deltaTime)
         {
             updateMessage1.text = "Added " + numOfLets.ToString() + " letters to your bag!";
+            yield return null;
         }
         updateMessage1.text = string.Empty;
     }
 
-    public void RemoveLettersMessage(int numOfLets, int timeLimit)
+    //run by StartCoroutine: the message stays up timeLimit seconds, one frame a pass
+    public IEnumerator RemoveLettersMessage(int numOfLets, int timeLimit)
     {
         for (float timer = 0; timer < timeLimit; timer += Time.deltaTime)
         {
             updateMessage1.text = "Removed " + numOfLets.ToString() + " letters from your bag!";
+            yield return null;
         }
         updateMessage1.text = string.Empty;
     }
