@@ -54,13 +54,16 @@ public class HSGraphScript : MonoBehaviour {
 
     public Vector2 CalculatePoint (string currDate, int currScore)
     {
-        for (int x = 0; x < allDates.Count - 1; x ++)
+        //the first and the last date
+        startDate = currDate;
+        endDate = currDate;
+        for (int x = 0; x < allDates.Count; x ++)
         {
-            if (allDates [x] != null && allDates [x + 1] != null)
+            if (allDates [x] != null)
             {
-                if (GetDateData (allDates [x]) < GetDateData (allDates [x + 1]))
+                if (GetDateData (allDates [x]) < GetDateData (startDate))
                     startDate = allDates [x];
-                if (GetDateData (allDates [x]) > GetDateData (allDates [x + 1]))
+                if (GetDateData (allDates [x]) > GetDateData (endDate))
                     endDate= allDates [x];
 
           
@@ -71,14 +74,15 @@ public class HSGraphScript : MonoBehaviour {
         //Calculate difference between startDate and endDate;
 
         xDiff = GetDateData (endDate) - GetDateData (startDate);
-        coordinates.x = GetDateData (currDate) / GetDateData (endDate);
+        coordinates.x = xDiff == 0 ? 0 : (GetDateData (currDate) - GetDateData (startDate)) / xDiff;
         coordinates.y = (float)currScore / highestScore ;
         return (coordinates);
     }
 
     public float GetDateData (string date)
     {
-        dateData = (date [0] + date[1])*(date[3] + date[4]) + (date[6] + date[7] + date[8] + date[9]);
+        //days of a date written MM/DD/YYYY, counting 31 to a month and 372 to a year
+        dateData = int.Parse (date.Substring (6, 4)) * 372 + int.Parse (date.Substring (0, 2)) * 31 + int.Parse (date.Substring (3, 2));
         return dateData;
     }
 

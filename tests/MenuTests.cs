@@ -131,10 +131,16 @@ public class MenuTests : Play
 	public void GraphDrawsAPointPerScore()
 	{
 		HSGraphScript graph = Find<HSGraphScript>("HighScore");
-		graph.allScores.AddRange(new[] { 5, 10, 8 });
-		graph.allDates.AddRange(new[] { "01/02/2020", "05/06/2021", "03/04/2020" });
+		// A single score stands at the left.
+		graph.allScores.Add(7);
+		graph.allDates.Add("06/07/2022");
 		Run(Board, "wait 80", "click 828 192", "wait 60");
-		Assert.Equal(3, Run("show").Count(l => l.StartsWith("sprite point(Clone)")));
+		Assert.Equal(new[] { "sprite point(Clone) 388 922" }, Run("show").Where(l => l.StartsWith("sprite point(Clone)")));
+		// Spread from the first date on the left to the last on the right, the score upwards.
+		graph.allScores = new List<int> { 5, 10, 8 };
+		graph.allDates = new List<string> { "01/02/2020", "05/06/2021", "03/04/2020" };
+		graph.DrawGraph();
+		Assert.Equal(new[] { "sprite point(Clone) 700 960", "sprite point(Clone) 428 934", "sprite point(Clone) 388 922", "sprite point(Clone) 388 896" }, Run("show").Where(l => l.StartsWith("sprite point(Clone)")));
 	}
 
 	[Fact]
