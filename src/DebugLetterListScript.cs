@@ -246,7 +246,7 @@ public class DebugLetterListScript : MonoBehaviour
 			"|t:" + TnumT + "|" + "u:" + TnumU + "|" + "v:" + TnumV + "|" + "w:" + TnumW + "|" + "x:" + TnumX + "|" + "y:" + TnumY + "|" + "z:" + TnumZ;
 		}
 			
-		if(wrdChk.wordsPlayed.Count > 7)
+		if(wrdChk.wordsPlayed.Count >= 7)
 		{
 		debugPlayedWords.text = wrdChk.wordsPlayed[0] + " " + wrdChk.wordsPlayed[1] + " " + wrdChk.wordsPlayed[2] + " " + wrdChk.wordsPlayed[3] + " " + wrdChk.wordsPlayed[4] + " " + wrdChk.wordsPlayed[5] + " " + wrdChk.wordsPlayed[6] + " ";
 		}

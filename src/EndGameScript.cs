@@ -221,6 +221,11 @@ public class EndGameScript : MonoBehaviour {
                 uiControllerVars.numTot.text = totalWords.ToString();
                 uiControllerVars.numTot.rectTransform.position = new Vector3 (whiteBackground.transform.position.x+ 20f, whiteBackground.transform.position.y + 34, 0);
 
+                //with no words played each share is 0, not 0 / 0
+                if (totalWords == 0)
+                {
+                    totalWords = 1;
+                }
 
                 uiControllerVars.num3.text = ((highScore.numberOfThree / totalWords) * 100).ToString("F2");
                 uiControllerVars.num3.rectTransform.position = new Vector3 (whiteBackground.transform.position.x+ 20f, whiteBackground.transform.position.y +33, 0);

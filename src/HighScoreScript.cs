@@ -135,6 +135,8 @@ public class HighScoreScript : MonoBehaviour {
 		data.highScoreFive = highScoreFive;
 		data.allNames = allNames;
 		data.allScores = hsGraph.allScores;
+		data.allDates = hsGraph.allDates;
+		data.allScoresIndex = allScoresIndex;
 
 		bf.Serialize (file, data);
 		file.Close ();
@@ -158,6 +160,8 @@ public class HighScoreScript : MonoBehaviour {
 			highScoreFive = data.highScoreFive;
 			allNames = data.allNames;
 			hsGraph.allScores = data.allScores;
+			hsGraph.allDates = data.allDates;
+			allScoresIndex = data.allScoresIndex;
 			updateMessages = true;
 		}
 	}

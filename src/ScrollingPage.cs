@@ -24,6 +24,7 @@ public class ScrollingPage : MonoBehaviour
 
             transform.Translate(0, 0.3f * touchDeltaPos.y, 0);
             Vector3 pos = transform.position;
+            pos.y = Mathf.Clamp(pos.y, -42f, -42f + wordChk.wordsPlayed.Count * 1.7f);
             transform.position = pos;
         }
         else if (Input.mouseScrollDelta.y > 0)              // Scroll up using mouse 

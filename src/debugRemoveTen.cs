@@ -28,8 +28,8 @@ public class debugRemoveTen : MonoBehaviour {
 			}
 		}
 
-		//remove ten letters touch input
-		if (Input.touchCount == 1) {
+		//remove ten letters touch input, where a touch doesn't also press the mouse
+		else if (Input.touchCount == 1) {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 				mouseRaycast = Physics2D.GetRayIntersection (mouseRay, Mathf.Infinity);
