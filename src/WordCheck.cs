@@ -178,7 +178,7 @@ public class WordCheck : MonoBehaviour
         isForSwap = false;
         totalNumberOfSwaps = 50;
 
-        minNumberArray = new int[10];
+        minNumberArray = new int[30];
         minNumberArrayIndex = 0;
 
         scaleLetters = false;

@@ -53,6 +53,11 @@ public class StartTests : Play
 		Assert.True(c.GetComponent<BoxCollider2D>().enabled);
 		Assert.Equal(Color.white, c.GetComponent<SpriteRenderer>().color);
 		Assert.False(c.GetComponent<LetterValues>().selected);
+		// Eleven tiles, turning on the special square at the top right, are released the same way.
+		Run("press 300 1216", "move 380 1216", "move 460 1216", "move 540 1216", "move 620 1216", "move 700 1216", "move 780 1216", "move 780 1104", "move 780 992", "move 780 880", "move 780 768", "release");
+		Assert.Contains("text osutonweele isn't found in our dictionary.", Run("show"));
+		Run("wait 20");
+		Assert.Equal(Color.white, TileAt(7.5f, -6).GetComponent<SpriteRenderer>().color);
 	}
 
 	[Fact]
