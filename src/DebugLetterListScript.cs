@@ -250,7 +250,7 @@ public class DebugLetterListScript : MonoBehaviour
 		{
 		debugPlayedWords.text = wrdChk.wordsPlayed[0] + " " + wrdChk.wordsPlayed[1] + " " + wrdChk.wordsPlayed[2] + " " + wrdChk.wordsPlayed[3] + " " + wrdChk.wordsPlayed[4] + " " + wrdChk.wordsPlayed[5] + " " + wrdChk.wordsPlayed[6] + " ";
 		}
-		//save name checks, on change as the letter lists
+		//save name checks, on change, as the letter lists are
 		if(brdSpwn.tempDebugCheck)
 		for(int i = 0; i < wrdChk.GetComponent<SaveGameInProgress>().highScoreNames.Length; i++)
 		{
