@@ -211,8 +211,6 @@ public class WordCheck : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       int u;
-
         if(Input.GetMouseButton(0))
         {
             mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -384,12 +382,12 @@ public class WordCheck : MonoBehaviour
 
                     minWordLength = minNumberOfLetters;
                     wordPotenLength = wordPoten.Length;
-                    bool asdf = false, letMatch = false, dropLetMatch = false;
-                    int num = 2;
+                    bool letMatch = false, dropLetMatch = false;
+                    int rowsAbove = 2;
 
                     foreach (var n in lettersInWord)
                     {
-                        num = 2;
+                        rowsAbove = 2;
                         if (n != null)
                         {
                             dropLetRaycast = Physics2D.Raycast(new Vector3(n.transform.position.x, n.transform.position.y + vertTile, -1), (Vector2.up) * -2);
@@ -406,10 +404,10 @@ public class WordCheck : MonoBehaviour
                                             letMatch = true;
                                         }
 
-                                        foreach (var cnb in letsForDrop)
+                                        foreach (var dropLet in letsForDrop)
                                         {
                                             //check if the letsForDrop list already has the letter in it
-                                            if(cnb == dropLetRaycast.transform.gameObject)
+                                            if(dropLet == dropLetRaycast.transform.gameObject)
                                             {
                                                 dropLetMatch = true;
                                             }
@@ -428,51 +426,45 @@ public class WordCheck : MonoBehaviour
                                 }
 
                                 letMatch = false;
-                                dropLetRaycast = Physics2D.Raycast(new Vector3(n.transform.position.x, n.transform.position.y + (vertTile * num), -1), (Vector2.up) * -2);
-                                num++;
+                                dropLetRaycast = Physics2D.Raycast(new Vector3(n.transform.position.x, n.transform.position.y + (vertTile * rowsAbove), -1), (Vector2.up) * -2);
+                                rowsAbove++;
                             }
                         }
                     }
 
-                    foreach (var ltfd in letsForDrop)
+                    foreach (var dropLet in letsForDrop)
                     {
                         for(int j = 0; j < lettersInWord.Length; j++)
                         {
-                            if(lettersInWord[j] == ltfd)
+                            if(lettersInWord[j] == dropLet)
                             {
-                                nodesCanBeRemoved.Add(ltfd);
+                                nodesCanBeRemoved.Add(dropLet);
                             }
                         }
                     }
 
-                    foreach (var crnb in nodesCanBeRemoved)
+                    foreach (var removableLet in nodesCanBeRemoved)
                     {
                         for(int j = 0; j < letsForDrop.Count; j++)
                         {
-                            if(letsForDrop[j] == crnb)
+                            if(letsForDrop[j] == removableLet)
                             {
-                                letsForDrop.Remove(crnb);
+                                letsForDrop.Remove(removableLet);
                             }
                         }
                     }
 
                     nodesCanBeRemoved.Clear();
 
-                    asdf = true;
-
-                    if (asdf == true)
+                    //destroy the letters that were played
+                    foreach (var l in lettersInWord)
                     {
-                        //destroy the letters that were played
-                        foreach (var l in lettersInWord)
+                        if (l != null && l.GetComponentInChildren<NumberChildObject>().isPerpendicular)
                         {
-                            if (l != null && l.GetComponentInChildren<NumberChildObject>().isPerpendicular)
-                            {
-                                boardSpawn.perpCount--;
-                            }
+                            boardSpawn.perpCount--;
                         }
-                        scaleLetters = true;
-                        asdf = false;
                     }
+                    scaleLetters = true;
 
                     for (int j = 0; j < minNumberArrayIndex; j++)
                     {
@@ -502,7 +494,7 @@ public class WordCheck : MonoBehaviour
                         }
                     }
 
-                    for (u = 0; u < lettersInWord.Length; u++)
+                    for (int u = 0; u < lettersInWord.Length; u++)
                     {
                         lettersInWord[u] = null;
                     }
@@ -842,18 +834,18 @@ public class WordCheck : MonoBehaviour
 
             if (doOnce)
             {
-                RaycastHit2D rch;
+                RaycastHit2D hitBelow;
                 bool isMatch = false;
 
                 for (int i = 0; i < letsForDrop.Count; i++)
                 {
                     for(int j = 0; j < letsForDrop.Count; j++)
                     {
-                        rch = Physics2D.Raycast(new Vector2(letsForDrop[j].transform.position.x, letsForDrop[j].transform.position.y - vertTile), -Vector2.up);
-                        if (rch.collider.gameObject.layer == 8)
+                        hitBelow = Physics2D.Raycast(new Vector2(letsForDrop[j].transform.position.x, letsForDrop[j].transform.position.y - vertTile), -Vector2.up);
+                        if (hitBelow.collider.gameObject.layer == 8)
                         {
 
-                            letValues = rch.collider.gameObject.GetComponent<LetterValues>();
+                            letValues = hitBelow.collider.gameObject.GetComponent<LetterValues>();
 
                             if (letValues != null && letValues.isDropping)
                             {
@@ -869,7 +861,7 @@ public class WordCheck : MonoBehaviour
                             isMatch = false;
                         }
 
-                        if ((rch.collider.gameObject.layer == 9 && letsForDrop[j].transform.position.y > -12.5) || isMatch)
+                        if ((hitBelow.collider.gameObject.layer == 9 && letsForDrop[j].transform.position.y > -12.5) || isMatch)
                         {
                             //still above an empty space or another dropping letter
                         }
