@@ -1028,8 +1028,8 @@ public class BoardSpawn : MonoBehaviour
 	public void SpawnFromNextLetters()
 	{
 
-		RaycastHit2D hit1, hit, finale; //create hit value
-		Vector3 V3cor, checker;
+		RaycastHit2D nodeHit, hit, scanHit; //create hit value
+		Vector3 nextLetterPos, checker;
 
 		// Turn on colliders so the letters waiting above the board can be detected
 		for (int i = 0; i < nextSpawnArray.Length; i++)
@@ -1045,24 +1045,24 @@ public class BoardSpawn : MonoBehaviour
 		for (int i = 0; i < 7; ++i)
 		{
 
-			//Set V3cor for moving the raycast back to the origin of the next letter
-			V3cor = new Vector3(nodeList[i].transform.position.x, nodeList[i].transform.position.y + (nodeList[0].transform.position.y - nodeList[7].transform.position.y), 0);
+			//Set nextLetterPos for moving the raycast back to the origin of the next letter
+			nextLetterPos = new Vector3(nodeList[i].transform.position.x, nodeList[i].transform.position.y + (nodeList[0].transform.position.y - nodeList[7].transform.position.y), 0);
 
 			//Fire off ray and ray the area atop the node
 			hit = Physics2D.Raycast(new Vector3(nodeList[i].transform.position.x, nodeList[i].transform.position.y + (nodeList[0].transform.position.y - nodeList[7].transform.position.y), 0), -Vector2.up);
 
 			//Fire off ray cast in the grid and check for a "go" signal
-			hit1 = Physics2D.Raycast(new Vector3(nodeList[i].transform.position.x, nodeList[i].transform.position.y, 0), -Vector2.up);
+			nodeHit = Physics2D.Raycast(new Vector3(nodeList[i].transform.position.x, nodeList[i].transform.position.y, 0), -Vector2.up);
 
 			//if the there is an empty spot AND if the object we are pulling is a letter from the next letter array, set the sequence in motion...
-			if ((hit1.collider.gameObject.layer != 8) && (hit.collider.gameObject.layer == 8))
+			if ((nodeHit.collider.gameObject.layer != 8) && (hit.collider.gameObject.layer == 8))
 			{
 
 				// The scan starts at the hidden row and moves down one row gap (3.5) per step for
 				// at most seven steps. It stops at the first probe that hits layer 8 or falls
 				// below bottomLetterThreshold.
-				checker = V3cor;
-				finale = Physics2D.Raycast(checker, -Vector2.up);
+				checker = nextLetterPos;
+				scanHit = Physics2D.Raycast(checker, -Vector2.up);
 
 				//continue to check the values each node below the previous
 				for (int j = 0; j < 7; j++)
@@ -1071,10 +1071,10 @@ public class BoardSpawn : MonoBehaviour
 					//decrement the y axis, then check if it is a free spot
 					checker.y = checker.y - (nodeList[0].transform.position.y - nodeList[7].transform.position.y);
 
-					finale = Physics2D.Raycast(checker, -Vector2.up);
+					scanHit = Physics2D.Raycast(checker, -Vector2.up);
 
 					//If this position is occupied OR the limit of the board is passed, cease, then break
-					if ((finale.collider.gameObject.layer == 8 || checker.y < bottomLetterThreshold))
+					if ((scanHit.collider.gameObject.layer == 8 || checker.y < bottomLetterThreshold))
 					{
 						// The letter is then placed one row gap above where the scan stopped. For
 						// example, stopping at -6 places it at -2.5, and running past the board to
@@ -1085,7 +1085,7 @@ public class BoardSpawn : MonoBehaviour
 
 
 				//Place the next letter in the lowest free spot of its column
-				hit.collider.gameObject.transform.position = new Vector3(V3cor.x, checker.y + (nodeList[0].transform.position.y - nodeList[7].transform.position.y), 0);
+				hit.collider.gameObject.transform.position = new Vector3(nextLetterPos.x, checker.y + (nodeList[0].transform.position.y - nodeList[7].transform.position.y), 0);
 
 				//This sets it to the original visible size, as it was scaled down in "nextLetterArray" to appear smaller behind cover
 				hit.collider.gameObject.transform.localScale = new Vector3(1, 1, 0);
