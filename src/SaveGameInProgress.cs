@@ -57,10 +57,9 @@ public class SaveGameInProgress : MonoBehaviour
     {
         gameInProgress = true;
 
-        GameObject[] temp = new GameObject[49];
-        temp = GameObject.FindGameObjectsWithTag("Letter");
+        GameObject[] temp = GameObject.FindGameObjectsWithTag("Letter");
 
-        for (int i = 0; i < 49; i++)
+        for (int i = 0; i < onBoardLetters.Length; i++)
         {
             onBoardLetters[i] = i < temp.Length ? temp[i] : null;
         }
